@@ -1,0 +1,54 @@
+using System.Linq;
+using System.Net.NetworkInformation;
+
+using Bramevo.ProcessController.ClientCS;
+
+
+namespace SolnoLio
+{
+	/// <summary>
+	/// Turns transfer-controller connection and prompt events into log lines only; it never stops
+	/// or restarts anything itself.
+	/// </summary>
+	public class ApiEventInterpreter : IApiEventHandler
+	{
+		public void fireApiConnectionStatusChangedEvent(ApiConnectionStatusEvent evt)
+		{
+			// FAILED is only logged here; the "Exiting" text does not match any shutdown done in
+			// this method.
+			switch (evt.getStatus())
+			{
+				case ApiConnectionStatus.RECONNECTING:
+					LogDelegate.logInfo("fireApiEventHandler: disconnected from ProcessController, attempting to reconnect....");
+					break;
+				case ApiConnectionStatus.RECONNECTED:
+					LogDelegate.logInfo("fireApiEventHandler: successfully reconnected to ProcessController");
+					break;
+				case ApiConnectionStatus.FAILED:
+					LogDelegate.logInfo("fireApiEventHandler: reconnect to ProcessController failed. Exiting....");
+					break;
+				default:
+					// Any status added to the enum later lands here and is logged as an error, not
+					// dropped silently.
+					LogDelegate.logError("fireApiEventHandler: received unhandled ApiConnectionStatus = " + evt.getStatus());
+					break;
+			}
+		}
+		public void fireInjectDialogStatusEvent(InjectDialogStatusEvent evt)
+		{
+			switch (evt.getStatus())
+			{
+				case InjectDialogStatus.IN_PROGRESS:
+					LogDelegate.logInfo("Injection dialog in progress");
+					break;
+				case InjectDialogStatus.NONE_DETECTED:
+					LogDelegate.logInfo("No injection dialog detected");
+					break;
+				default:
+					// Unknown prompt states are logged as errors so new values show up in the log.
+					LogDelegate.logError("fireInjectDialogStatusEvent: received unhandled InjectionDialogStatus = " + evt.getStatus());
+					break;
+			}
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+using Bramevo.ProcessController.ClientCS;
+
+namespace SolnoLio
+{
+    /// <summary>
+    /// Thin subclass; sendInfoNotification only forwards to the base class.
+    /// </summary>
+    public class EventNotifierWinCS : EventNotifier
+    {
+        public EventNotifierWinCS() : base()
+        {
+            
+        }
+
+        public override void sendInfoNotification(string msg)
+        {
+            base.sendInfoNotification(msg);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Drawing;
+
+namespace SolnoLio
+{
+    public class MathUtils
+    {
+        public static int magnitude(Point p)
+        {
+            // The result is truncated toward zero, so (1,1) gives 1.
+            int mag = (int)Math.Sqrt(p.X * p.X + p.Y * p.Y);
+            return mag;
+        }
+    }
+}
