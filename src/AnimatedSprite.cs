@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using San.Common.Logging;
 using System.Drawing;
 using System.IO;
 using System.Resources;

@@ -6,7 +6,7 @@ namespace SolnoLio
 	/// The sender passed to every event is the SessionMessage itself, so handlers cast sender to
 	/// recover the request.
 	/// </summary>
-	public class ApiEventFirer 
+	public partial class ApiEventFirer 
 	{
 		public event EventHandler _showFilePickerEvent = null;
 		public event EventHandler _showFolderPickerEvent = null;

@@ -10,8 +10,10 @@ namespace SolnoLio
 	/// Turns transfer-controller connection and prompt events into log lines only; it never stops
 	/// or restarts anything itself.
 	/// </summary>
-	public class ApiEventInterpreter : IApiEventHandler
+	public partial class ApiEventInterpreter : IApiEventHandler
 	{
+		private readonly LogDelegateWindows LogDelegate = new LogDelegateWindows("ApiEventInterpreter");
+
 		public void fireApiConnectionStatusChangedEvent(ApiConnectionStatusEvent evt)
 		{
 			// FAILED is only logged here; the "Exiting" text does not match any shutdown done in

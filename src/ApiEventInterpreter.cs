@@ -1,6 +1,6 @@
 namespace SolnoLio
 {
-	public class ApiEventInterpreter : ApiEventHandler
+	public partial class ApiEventInterpreter : ApiEventHandler
 	{
 
 		public delegate void ApiEventCallback(SessionMessage evt);

@@ -7,13 +7,8 @@ namespace SolnoLio
     /// <summary>
     /// Thin subclass; sendInfoNotification only forwards to the base class.
     /// </summary>
-    public class EventNotifierWinCS : EventNotifier
+    public partial class EventNotifierWinCS
     {
-        public EventNotifierWinCS() : base()
-        {
-            
-        }
-
         public override void sendInfoNotification(string msg)
         {
             base.sendInfoNotification(msg);

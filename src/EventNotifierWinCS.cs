@@ -9,7 +9,7 @@ namespace SolnoLio
     /// Routes command requests to one handler per command type, and each response to the callback
     /// stored under its message id.
     /// </summary>
-    public class EventNotifierWinCS : EventNotifierWin
+    public partial class EventNotifierWinCS : EventNotifierWin
     {
         private readonly Object _reqMapLock = new Object();
         private Hashtable _requestHandlerMap = new Hashtable();

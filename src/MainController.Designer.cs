@@ -511,7 +511,7 @@ namespace SolnoLio
 
                 // Brings up the contextual menu that was registered with tray icon on left click
                 var mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                mi.Invoke(_trayIcon, null);
+                if (mi != null) mi.Invoke(_trayIcon, null); else _trayIcon.ContextMenuStrip.Show(Cursor.Position);
             }
         }
 

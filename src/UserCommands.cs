@@ -1,12 +1,6 @@
 using System.Net.NetworkInformation;
 
-using APILib;
-using Database;
-using Logging;
 using Newtonsoft.Json;
-using BramevoBackground;
-using BramevoMessaging;
-using WindowsFormsApplication;
 
 namespace SolnoLio
 {

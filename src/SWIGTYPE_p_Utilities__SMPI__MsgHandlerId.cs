@@ -1,0 +1,25 @@
+namespace SolnoLio {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_Utilities__SMPI__MsgHandlerId {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_Utilities__SMPI__MsgHandlerId(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_Utilities__SMPI__MsgHandlerId() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  /// <summary>
+  /// A null wrapper yields a zero pointer, so native calls receive null instead of throwing.
+  /// </summary>
+  internal static HandleRef getCPtr(SWIGTYPE_p_Utilities__SMPI__MsgHandlerId obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
