@@ -150,6 +150,30 @@ namespace SolnoLio.Tests
             return found;
         }
 
+        /// <summary>All texts shown by a window and its controls.</summary>
+        public static string Texts(Control control)
+        {
+            return (string)control.Invoke(new Func<string>(() => control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(Texts))));
+        }
+
+        /// <summary>Answers a dialog with its first button (accept) or its second (cancel).</summary>
+        public static void Answer(Form dialog, bool accept)
+        {
+            dialog.Invoke(new Action(() => (accept ? dialog.AcceptButton : dialog.CancelButton).PerformClick()));
+        }
+
+        /// <summary>Selects the named folder in the open folder picker and answers OK.</summary>
+        public static void ChooseFolder(string nodeText)
+        {
+            Form picker = WaitForForm<Form>(f => f.Owner != null && f.Controls.OfType<TreeView>().Any());
+            picker.Invoke(new Action(() =>
+            {
+                TreeView tree = picker.Controls.OfType<TreeView>().First();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == nodeText);
+                picker.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }));
+        }
+
         public string Log
         {
             get
