@@ -117,9 +117,9 @@ namespace SolnoLio.Tests
             JObject ack = _p.ReceiveApi("files-web");
             Assert.Equal("context_openfileselect", (string)ack["context"]);
             Assert.Equal("status_success", (string)Content(ack)["status_key"]);
-            ProgramFixture.WaitUntil(() => FileSelectDialog.getInstance().isOpen());
+            ProgramFixture.WaitForPicker();
 
-            FileSelectDialog.getInstance().closeDialog();
+            ProgramFixture.ClosePicker();
             Assert.Equal("files-web", (string)_p.ReceiveCommand("publish", "FILE_SELECTION_RESULT")["map"]["originator_key"]);
             JObject answer = Content(_p.ReceiveApi("files-web"));
             Assert.Equal("result_code_cancel", (string)answer["result_code_key"]);
@@ -168,10 +168,10 @@ namespace SolnoLio.Tests
             ProgramFixture.WaitUntil(() => (bool)bubble.Invoke(new Func<bool>(() => bubble.Visible)));
 
             bubble.Invoke(new Action(() => typeof(NotificationBubble).GetMethod("selectBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bubble, new object[] { bubble, EventArgs.Empty })));
-            ProgramFixture.WaitUntil(() => FileSelectDialog.getInstance().isOpen());
+            ProgramFixture.WaitForPicker();
             Assert.Equal("status_success", (string)Content(_p.ReceiveApi("select-web"))["status_key"]);
 
-            FileSelectDialog.getInstance().closeDialog();
+            ProgramFixture.ClosePicker();
             Assert.Equal("result_code_cancel", (string)Content(_p.ReceiveApi("select-web"))["result_code_key"]);
         }
 

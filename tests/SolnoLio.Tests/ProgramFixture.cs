@@ -162,10 +162,26 @@ namespace SolnoLio.Tests
             dialog.Invoke(new Action(() => (accept ? dialog.AcceptButton : dialog.CancelButton).PerformClick()));
         }
 
+        /// <summary>Waits until a picker's window is on screen.</summary>
+        public static Form WaitForPicker()
+        {
+            return WaitForForm<Form>(f => f.Owner != null && f.Owner.GetType() == typeof(Form));
+        }
+
+        /// <summary>Closes the open picker through the program and waits until it is gone.</summary>
+        public static void ClosePicker()
+        {
+            // Mono's file view makes thumbnails on a thread of its own just after the picker opens;
+            // a close in that moment deadlocks inside Mono, so the picker is given a person's pace.
+            Thread.Sleep(1000);
+            FileSelectDialog.getInstance().closeDialog();
+            WaitUntil(() => !FileSelectDialog.getInstance().isOpen() && !Application.OpenForms.OfType<Form>().Any(f => f.Owner != null && f.Owner.GetType() == typeof(Form)));
+        }
+
         /// <summary>Selects the named folder in the open folder picker and answers OK.</summary>
         public static void ChooseFolder(string nodeText)
         {
-            Form picker = WaitForForm<Form>(f => f.Owner != null && f.Controls.OfType<TreeView>().Any());
+            Form picker = WaitForPicker();
             picker.Invoke(new Action(() =>
             {
                 TreeView tree = picker.Controls.OfType<TreeView>().First();
