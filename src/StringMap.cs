@@ -37,14 +37,6 @@ public class StringMap : IDisposable, IEnumerable<KeyValuePair<string, string>> 
     }
   }
 
-  public string this[string key] {
-    get {
-      string ret = SolnoLioLibPINVOKE.StringMap_getitem(swigCPtr, key);
-      if (SolnoLioLibPINVOKE.SWIGPendingException.Pending) throw SolnoLioLibPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
   public int Count {
     get {
       int ret = (int)SolnoLioLibPINVOKE.StringMap_size(swigCPtr);
@@ -56,8 +48,11 @@ public class StringMap : IDisposable, IEnumerable<KeyValuePair<string, string>> 
   public IEnumerator<KeyValuePair<string, string>> GetEnumerator() {
     string[] keys = SolnoLioLibPINVOKE.StringMap_keys(swigCPtr);
     if (SolnoLioLibPINVOKE.SWIGPendingException.Pending) throw SolnoLioLibPINVOKE.SWIGPendingException.Retrieve();
-    foreach (string key in keys)
-      yield return new KeyValuePair<string, string>(key, this[key]);
+    foreach (string key in keys) {
+      string value = SolnoLioLibPINVOKE.StringMap_getitem(swigCPtr, key);
+      if (SolnoLioLibPINVOKE.SWIGPendingException.Pending) throw SolnoLioLibPINVOKE.SWIGPendingException.Retrieve();
+      yield return new KeyValuePair<string, string>(key, value);
+    }
   }
 
   global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator() {
