@@ -34,6 +34,8 @@ namespace SolnoLio
         private bool playOnce;
         private bool playForAndRev;
         private bool reverse;
+        // Held by a timer tick and by stop, so a stop never lands in the middle of a tick.
+        private readonly object frameLock = new object();
 
         public event FrameChangedEventHandler frameChange;
 
@@ -95,9 +97,9 @@ namespace SolnoLio
         /// <param name="framerateNum"></param>
         public void startAnimation(int framerateNum)
         {
-            // Mode and framerate are fixed only when the timer is first created. Later start
-            // calls, even after a stop, keep the first mode and rate and only re-enable the timer.
-            if (intervTimer == null)
+            // Mode and framerate are taken unless the animation is running. A start while it
+            // runs keeps the current mode and rate and changes nothing.
+            if (!isAnimating())
             {
                 playOnce = false;
                 playForAndRev = false;
@@ -113,7 +115,7 @@ namespace SolnoLio
         /// <param name="framerateNum"></param>
         public void startSingleAnimation(int framerateNum)
         {
-            if (intervTimer == null)
+            if (!isAnimating())
             {
                 playOnce = true;
                 playForAndRev = false;
@@ -129,7 +131,7 @@ namespace SolnoLio
         /// <param name="framerateNum"></param>
         public void startForwardAndReverseAnimation(int framerateNum)
         {
-            if (intervTimer == null)
+            if (!isAnimating())
             {
                 playOnce = false;
                 playForAndRev = true;
@@ -144,23 +146,26 @@ namespace SolnoLio
         /// </summary>
         public void stopAnimation()
         {
-            // Only a running timer is reset. A paused one keeps currFrame, unless
-            // forward-and-reverse mode resets it below.
-            if (intervTimer != null && intervTimer.Enabled)
+            lock (frameLock)
             {
-                intervTimer.Stop();
-                currFrame = 0;
-                if(spriteList.Count() > 0)
-                    triggerChangeFrameEvent(spriteList[0]);
-            }
-            // Forward-and-reverse also clears the direction flag here, even when the timer was
-            // already paused, so the next run starts forward from frame 0.
-            if (playForAndRev)
-            {
-                reverse = false;
-                currFrame = 0;
-                if (spriteList.Count() > 0)
-                    triggerChangeFrameEvent(spriteList[0]);
+                // Only a running timer is reset. A paused one keeps currFrame, unless
+                // forward-and-reverse mode resets it below.
+                if (intervTimer != null && intervTimer.Enabled)
+                {
+                    intervTimer.Stop();
+                    currFrame = 0;
+                    if(spriteList.Count() > 0)
+                        triggerChangeFrameEvent(spriteList[0]);
+                }
+                // Forward-and-reverse also clears the direction flag here, even when the timer was
+                // already paused, so the next run starts forward from frame 0.
+                if (playForAndRev)
+                {
+                    reverse = false;
+                    currFrame = 0;
+                    if (spriteList.Count() > 0)
+                        triggerChangeFrameEvent(spriteList[0]);
+                }
             }
         }
 
@@ -311,31 +316,43 @@ namespace SolnoLio
                 intervTimer = new Timer(spriteInterval);
                 intervTimer.Elapsed += new ElapsedEventHandler(animateSprite);
             }
+            else if (!intervTimer.Enabled)
+            {
+                // A stopped or paused timer takes the framerate of the new start.
+                intervTimer.Interval = 1000 / framerate;
+            }
             intervTimer.Enabled = true;
         }
 
         protected void animateSprite(object sender, EventArgs evt)
         {
-            // Runs on a System.Timers thread pool thread, not the UI thread, so handlers that
-            // touch controls must marshal back to the UI. If the sprite list is empty, this index
-            // throws.
-            triggerChangeFrameEvent(spriteList[currFrame]);
+            lock (frameLock)
+            {
+                // A tick that was already queued when the timer stopped shows nothing.
+                if (!intervTimer.Enabled)
+                    return;
 
-            if (playForAndRev)
-            {
-                animateForwardAndReverse();
-            }
-            else
-            {
-                animateNormal();
-            }
+                // Runs on a System.Timers thread pool thread, not the UI thread, so handlers that
+                // touch controls must marshal back to the UI. If the sprite list is empty, this
+                // index throws.
+                triggerChangeFrameEvent(spriteList[currFrame]);
 
-            // Checked after advancing, so the timer pauses once the index wraps back to 0. Frame 0
-            // is already shown before the pause, which completes one full loop.
-            if (playOnce)
-            {
-                if (currFrame == 0)
-                    pauseAnimation();
+                if (playForAndRev)
+                {
+                    animateForwardAndReverse();
+                }
+                else
+                {
+                    animateNormal();
+                }
+
+                // Checked after advancing, so the timer pauses once the index wraps back to 0.
+                // Frame 0 is already shown before the pause, which completes one full loop.
+                if (playOnce)
+                {
+                    if (currFrame == 0)
+                        pauseAnimation();
+                }
             }
         }
 
@@ -355,10 +372,10 @@ namespace SolnoLio
                 currFrame--;
             else
                 currFrame++;
+            currFrame = Math.Max(0, Math.Min(currFrame, spriteList.Count() - 1));
 
             // Flips direction on reaching the last index or 0, so both end frames are shown once
-            // per sweep. With one frame, the index swings between 1 and 0, and index 1 is out of
-            // range.
+            // per sweep. The index stays within the list, so a single frame stays at 0.
             if (currFrame >= spriteList.Count() - 1)
                 reverse = true;
             else if (currFrame <= 0)

@@ -385,6 +385,7 @@ namespace SolnoLio
                 _warningDialog.bringForward();
 
                 var dialogResult = _warningDialog.ShowDialog();
+                _warningDialog.Dispose();
 
                 // The reply is built from the original request plus the user's DialogResult.
                 _allEvtHandlers._notifier.sendResponse(
@@ -419,6 +420,7 @@ namespace SolnoLio
                 _folderInjectionDialog.bringForward();
 
                 var dialogResult = _folderInjectionDialog.ShowDialog();
+                _folderInjectionDialog.Dispose();
 
                 _allEvtHandlers._notifier.sendResponse(
                      UserCommandMessageFormatter.createInjectionDialogResultMsg(msg, dialogResult));

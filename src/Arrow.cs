@@ -105,6 +105,12 @@ namespace SolnoLio
                     
 
                 }
+                else
+                {
+                    // Bottom is the image's own direction, so the turn undone above is not repeated
+                    // on the next move.
+                    prevRotation = RotateFlipType.RotateNoneFlipNone;
+                }
 
                 // Records the new location so that a repeated call with the same taskbar location
                 // does nothing.

@@ -209,6 +209,11 @@ namespace SolnoLio
             {
                 components.Dispose();
             }
+            // The list window is only hidden when the dialog is answered; it goes with the dialog.
+            if (disposing && (_fileListForm != null))
+            {
+                _fileListForm.Dispose();
+            }
             base.Dispose(disposing);
         }
       

@@ -111,9 +111,13 @@ namespace SolnoLio
                     this.Invoke(new InvokeWithoutObject(_dialogFactory.close));
                 }
             }
-            catch (Exception )
+            catch (ObjectDisposedException)
             {
                 _log.logInfo("closeDialog-Form is already closed.");
+            }
+            catch (Exception e)
+            {
+                _log.logError("closeDialog failed: " + e.ToString());
             }
         }
 
@@ -141,9 +145,11 @@ namespace SolnoLio
             }
             catch (Exception e)
             {
-                // If an exception is caught here after the acknowledgement was sent, the result
-                // callback is never called.
+                // The picker failed, so the owner window is hidden and the caller gets a FAILED
+                // result instead of waiting for one.
                 _log.logError("file select dialog threw error: " + e.ToString());
+                hideView();
+                notifyFileResultCB(new object[] { new FileSelectResult(), obj }, new EventArgs());
             }
         }
 
@@ -191,6 +197,8 @@ namespace SolnoLio
             catch (Exception e)
             {
                 _log.logError("folder select dialog threw error: " + e.ToString());
+                hideView();
+                notifyFolderResultCB(new object[] { new FileSelectResult(), obj }, new EventArgs());
             }
         }
     }

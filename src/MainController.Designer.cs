@@ -191,9 +191,11 @@ namespace SolnoLio
 
         private DialogResult showInstallDialog(string updateText, string[] buttons, string linkText, string linkUrl)
         {
-            InstallDialog installDialog = new InstallDialog(updateText, buttons, linkText, linkUrl);
-            installDialog.setEventNotifier(_allEvtHandlers._notifier);
-            return installDialog.ShowDialog();
+            using (InstallDialog installDialog = new InstallDialog(updateText, buttons, linkText, linkUrl))
+            {
+                installDialog.setEventNotifier(_allEvtHandlers._notifier);
+                return installDialog.ShowDialog();
+            }
         }
 
         private void showInstallUpdateDialog(UserCommandMessageCS request)
@@ -245,6 +247,7 @@ namespace SolnoLio
             UserMessageBox messageBox = new UserMessageBox("The update will be installed when there are no transfers in progress.", new[] { "OK" });
             messageBox.TopMost = true;
             DialogResult result = messageBox.ShowDialog();
+            messageBox.Dispose();
         }
 
         private void handleSessionStart(string sessionID)
@@ -334,7 +337,6 @@ namespace SolnoLio
             catch (Exception ex)
             {
                 _log.logError("Unexpected failure in openFolder(" + logFilesLocation + ") :: " + ex.Message);
-                throw;
             }
         }
 
@@ -543,6 +545,11 @@ namespace SolnoLio
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The tray icon is not in components; disposing it takes it out of the tray at once.
+            if (disposing && (_trayIcon != null))
+            {
+                _trayIcon.Dispose();
             }
 
             base.Dispose(disposing);

@@ -46,7 +46,13 @@ namespace SolnoLio
 				}
 
 				// Always scales to a square, so a square source is only resized and never cropped.
-				this.newMedallion = new Bitmap(this.newMedallion, new Size(this.portalPicSize, this.portalPicSize));
+				// The cropped copy is released once scaled; the caller's image is left alone.
+				Image unscaled = this.newMedallion;
+				this.newMedallion = new Bitmap(unscaled, new Size(this.portalPicSize, this.portalPicSize));
+				if (unscaled != rawMedallion)
+				{
+					unscaled.Dispose();
+				}
 			}
 
 			return this.newMedallion;
@@ -75,10 +81,11 @@ namespace SolnoLio
 			Bitmap newMedallion = new Bitmap(destRect.Width, destRect.Width, System.Drawing.Imaging.PixelFormat.Format64bppArgb);
 			
 			Graphics tempBitmap;
-			using (Graphics gfx = Graphics.FromImage(newMedallion))
+			using (Bitmap firstMedallion = newMedallion)
+			using (Graphics gfx = Graphics.FromImage(firstMedallion))
 			{
-				// The white fill lands on the first bitmap only, which is replaced below, so it
-				// does not reach the returned image.
+				// The white fill lands on the first bitmap only, which is replaced below and
+				// released, so it does not reach the returned image.
 				gfx.FillRectangle(Brushes.White, 0, 0, destRect.Width, destRect.Width);
 				newMedallion = new Bitmap(destRect.Width, destRect.Width, gfx);
 			}
@@ -100,14 +107,19 @@ namespace SolnoLio
 			{
 				try
 				{
-					WebClient web = new WebClient();
-					IWebProxy systemWebProxy = WebRequest.GetSystemWebProxy();
-					web.Proxy = systemWebProxy;
-					this.logDel.logDebug(formatProxyMsg(web.Proxy, url));
+					using (WebClient web = new WebClient())
+					{
+						IWebProxy systemWebProxy = WebRequest.GetSystemWebProxy();
+						web.Proxy = systemWebProxy;
+						this.logDel.logDebug(formatProxyMsg(web.Proxy, url));
 
-					Stream stream = new MemoryStream(web.DownloadData(url));
-					Image myImage = Image.FromStream(stream);
-					retImg = new MedallionResizer().resizeMedallionIcon(myImage, size);
+						Stream stream = new MemoryStream(web.DownloadData(url));
+						// The resized copy is a new bitmap, so the decoded image is released.
+						using (Image myImage = Image.FromStream(stream))
+						{
+							retImg = new MedallionResizer().resizeMedallionIcon(myImage, size);
+						}
+					}
 				}
 				catch (Exception e)
 				{
@@ -129,8 +141,8 @@ namespace SolnoLio
 			string retMsg = "getting medallion from: " + url + ", ";
 			
 			// The proxy lookup hands back the same address when no proxy applies, so equality
-			// means a direct connection.
-			if (uri.ToString() == url)
+			// means a direct connection. Both are compared as addresses, not as text.
+			if (uri == new Uri(url))
 			{
 				retMsg += "(no proxy)";
 			}

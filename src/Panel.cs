@@ -438,14 +438,15 @@ namespace SolnoLio
                 if (userConfig.getFolder() != string.Empty)
                 {
                     // Takes the part after the last '/' or, failing that, the last '\'. For
-                    // example, "C:\in\a.txt" gives pos 5 and then "a.txt".
+                    // example, "C:\in\a.txt" gives pos 5 and then "a.txt". A bare name is kept
+                    // whole.
                     int pos = fullPath.LastIndexOf("/");
                     if (pos < 0)
                     {
                         pos = fullPath.LastIndexOf("\\");
 
                         if (pos < 0)
-                            pos = 0;
+                            pos = -1;
                     }
 
                     fileName = fullPath.Substring(pos + 1);
@@ -914,6 +915,8 @@ namespace SolnoLio
 
             //First free any unmanaged resources to be safe
             disposeOfFileIcon();
+            // The bitmap shown until now is released once a new one replaces it, at the end.
+            Image oldIconImage = folderIconBox.Image;
 
             //Try to get Icon associated for each file in transfer. The associated icon will be the first icon/image 
             //in a file -- it may be different from what you see in windows explorer which does attempts to get the best image.
@@ -992,6 +995,11 @@ namespace SolnoLio
             if (!hIcon.Equals(IntPtr.Zero))
             {
                 bool ret = DestroyIcon(hIcon);
+            }
+
+            if (oldIconImage != null && oldIconImage != folderIconBox.Image)
+            {
+                oldIconImage.Dispose();
             }
         }
         /// <summary>

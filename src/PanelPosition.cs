@@ -205,8 +205,12 @@ namespace SolnoLio
         {
             Point positionFromEdge = getProperSpacing(getClickIsWithinTaskbar(cursorPos));
             // The arrow offset is the arrow width minus the twipple_red image width, so the arrow
-            // tip lines up with the panel edge.
-            int arrowOffsetFromEdge = arrowSize.Width - Properties.Resources.twipple_red.Size.Width;
+            // tip lines up with the panel edge. The resource getter makes a new bitmap each time.
+            int arrowOffsetFromEdge;
+            using (Image twippleRed = Properties.Resources.twipple_red)
+            {
+                arrowOffsetFromEdge = arrowSize.Width - twippleRed.Size.Width;
+            }
             switch (loc)
             {
                 case TaskbarLocation.Top:

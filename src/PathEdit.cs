@@ -8,6 +8,8 @@ namespace SolnoLio
 {
 	public class PathEdit
 	{
+		private static LogDelegateWindows log = new LogDelegateWindows("PathEdit");
+
 		[DllImport(
 		  "mpr.dll",
 		  EntryPoint = "WNetGetConnection",
@@ -102,28 +104,30 @@ namespace SolnoLio
 			bool retVal = false;
 			try
 			{
-				// Timeout is in milliseconds, so a server slower than 5 ms to reply counts as
-				// unreachable.
-				int timeout = 5;
-				Ping pingSender = new Ping();
-				PingOptions options = new PingOptions(128, true);
-				options.DontFragment = true;
-				byte[] buffer = new byte[32];
-
-				PingReply reply = pingSender.Send(serverName, timeout, buffer, options);
-
-				if (reply != null && IPStatus.Success == reply.Status)
+				// Timeout is in milliseconds: a server that does not reply within 5 seconds
+				// counts as unreachable.
+				int timeout = 5000;
+				using (Ping pingSender = new Ping())
 				{
-					retVal = true;
+					PingOptions options = new PingOptions(128, true);
+					options.DontFragment = true;
+					byte[] buffer = new byte[32];
+
+					PingReply reply = pingSender.Send(serverName, timeout, buffer, options);
+
+					if (reply != null && IPStatus.Success == reply.Status)
+					{
+						retVal = true;
+					}
 				}
 			}
 			catch (PingException ex)
 			{
-				string.Format("Connection Error: {0}", ex.InnerException.Message);
+				log.logError(string.Format("Connection Error: {0}", (ex.InnerException ?? ex).Message));
 			}
 			catch (System.Net.Sockets.SocketException sex)
 			{
-				string.Format("Connection Error: {0}", sex.InnerException.Message);
+				log.logError(string.Format("Connection Error: {0}", (sex.InnerException ?? sex).Message));
 			}
 
 			return retVal;
@@ -132,10 +136,10 @@ namespace SolnoLio
 		public static bool isDirectory(string path)
 		{
 			bool retVal = false;
-			// Throws if the path does not exist, before the existence check below is reached.
-			FileAttributes fileAttr = File.GetAttributes(path);
+			// The attributes are read only for a path that exists, so a missing one gives false.
 			if (Directory.Exists(path))
 			{
+				FileAttributes fileAttr = File.GetAttributes(path);
 				if ((fileAttr & FileAttributes.Directory) == FileAttributes.Directory)
 				{
 					retVal = true;

@@ -84,13 +84,18 @@ namespace SolnoLio
                 // Attempt to write to the Windows application event log.
                 var errLogger = new EventLog();
                 // Writing to a source that is not registered needs admin rights to create it, so
-                // this logging step can throw inside the catch block.
+                // this logging step can throw; that failure must not replace the exception below.
                 errLogger.Source = "SolnoLio.exe application crash";
-                errLogger.WriteEntry("main failed to handle exception:\n\n" + e.ToString(), EventLogEntryType.Error);
+                try
+                {
+                    errLogger.WriteEntry("main failed to handle exception:\n\n" + e.ToString(), EventLogEntryType.Error);
+                }
+                catch (Exception)
+                {
+                }
                 
-                // "throw e" resets the stack trace of the rethrown exception; the full text is
-                // already logged above.
-                throw e;
+                // Rethrown with its own stack trace; the full text is already logged above.
+                throw;
             }
 		}
 
@@ -233,9 +238,9 @@ namespace SolnoLio
 			}
 			catch (Exception e2)
 			{
-				// When logging itself fails, the message shows the logging error, not the original
-				// exception.
-				errMsg = "Application is terminating due to fatal error while handling exception \"" + e2.Message + "\". Stack trace: " + e2.StackTrace;
+				// When logging itself fails, the message shows the original exception and then the
+				// logging error.
+				errMsg = "Application is terminating due to an unhandled exception \"" + e.ExceptionObject + "\" and a fatal error while handling it \"" + e2.Message + "\". Stack trace: " + e2.StackTrace;
 			}
 			MessageBox.Show(errMsg);
 			Application.Exit();

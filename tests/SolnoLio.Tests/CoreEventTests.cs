@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -26,6 +27,35 @@ namespace SolnoLio.Tests
             Assert.Equal("Trying to connect...", _p.InitialTrayText);
             Assert.Contains("SolnoLio version 1.0.0", _p.Log);
             Assert.Contains("Main Program initialized.", _p.Log);
+        }
+
+        [Fact]
+        public void UnhandledExceptionBoxNamesTheOriginalWhenTheEventLogCannotBeWritten()
+        {
+            // An event log folder that can't be made, as without administrator rights.
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/solnolio-no-event-log");
+            // The handler ends with Application.Exit; the program's windows refuse that one exit.
+            FormClosingEventHandler keepOpen = (s, e) => e.Cancel = e.CloseReason == CloseReason.ApplicationExitCall;
+            Form[] open = _p.OnUi(() => Application.OpenForms.Cast<Form>().ToArray());
+            Array.ForEach(open, f => f.FormClosing += keepOpen);
+            try
+            {
+                MethodInfo handler = ProgramFixture.ProgramType.GetMethod("CurrentDomainUnhandledException", BindingFlags.NonPublic | BindingFlags.Static);
+                var crash = new UnhandledExceptionEventArgs(new InvalidOperationException("the original failure"), true);
+                var thread = new Thread(() => handler.Invoke(null, new object[] { null, crash }));
+                thread.Start();
+
+                Form box = ProgramFixture.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm");
+                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Invoke(new Action(box.Close));
+                Assert.True(thread.Join(10000));
+                Assert.Contains("the original failure", text);
+            }
+            finally
+            {
+                Array.ForEach(open, f => f.FormClosing -= keepOpen);
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+            }
         }
 
         [Fact]
