@@ -12,7 +12,7 @@ namespace SolnoLio
 	/// </summary>
 	public partial class ApiEventInterpreter : IApiEventHandler
 	{
-		private readonly LogDelegateWindows LogDelegate = new LogDelegateWindows("ApiEventInterpreter");
+		private readonly LogDelegateWindows _log = new LogDelegateWindows("ApiEventInterpreter");
 
 		public void fireApiConnectionStatusChangedEvent(ApiConnectionStatusEvent evt)
 		{
@@ -21,18 +21,18 @@ namespace SolnoLio
 			switch (evt.getStatus())
 			{
 				case ApiConnectionStatus.RECONNECTING:
-					LogDelegate.logInfo("fireApiEventHandler: disconnected from ProcessController, attempting to reconnect....");
+					_log.logInfo("fireApiEventHandler: disconnected from ProcessController, attempting to reconnect....");
 					break;
 				case ApiConnectionStatus.RECONNECTED:
-					LogDelegate.logInfo("fireApiEventHandler: successfully reconnected to ProcessController");
+					_log.logInfo("fireApiEventHandler: successfully reconnected to ProcessController");
 					break;
 				case ApiConnectionStatus.FAILED:
-					LogDelegate.logInfo("fireApiEventHandler: reconnect to ProcessController failed. Exiting....");
+					_log.logInfo("fireApiEventHandler: reconnect to ProcessController failed. Exiting....");
 					break;
 				default:
 					// Any status added to the enum later lands here and is logged as an error, not
 					// dropped silently.
-					LogDelegate.logError("fireApiEventHandler: received unhandled ApiConnectionStatus = " + evt.getStatus());
+					_log.logError("fireApiEventHandler: received unhandled ApiConnectionStatus = " + evt.getStatus());
 					break;
 			}
 		}
@@ -41,14 +41,14 @@ namespace SolnoLio
 			switch (evt.getStatus())
 			{
 				case InjectDialogStatus.IN_PROGRESS:
-					LogDelegate.logInfo("Injection dialog in progress");
+					_log.logInfo("Injection dialog in progress");
 					break;
 				case InjectDialogStatus.NONE_DETECTED:
-					LogDelegate.logInfo("No injection dialog detected");
+					_log.logInfo("No injection dialog detected");
 					break;
 				default:
 					// Unknown prompt states are logged as errors so new values show up in the log.
-					LogDelegate.logError("fireInjectDialogStatusEvent: received unhandled InjectionDialogStatus = " + evt.getStatus());
+					_log.logError("fireInjectDialogStatusEvent: received unhandled InjectionDialogStatus = " + evt.getStatus());
 					break;
 			}
 		}

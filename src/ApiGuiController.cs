@@ -211,7 +211,7 @@ namespace SolnoLio
             SessionMessage session = (SessionMessage)obj;
 
             string tempPath = "";
-            MessageFormatterWin _msgFormatter = new MessageFormatterWin();
+            MessageFormatterWin msgFormatter = new MessageFormatterWin();
             try
             {
                 var jsonString = session.content;
@@ -233,7 +233,7 @@ namespace SolnoLio
                 }
                 else
                 {
-                    session.content = _msgFormatter.formatGenericContent(MessageKeys.STATUS_FAIL, "Invalid folder");
+                    session.content = msgFormatter.formatGenericContent(MessageKeys.STATUS_FAIL, "Invalid folder");
                     handleOpenFolderAck(session);
                     
                     _log.logError("Opening folder failed: " + tempPath + " is not a folder");
@@ -241,7 +241,7 @@ namespace SolnoLio
             }
             catch (Exception e)
             {
-                session.content = _msgFormatter.formatGenericContent(MessageKeys.STATUS_FAIL, e.Message);
+                session.content = msgFormatter.formatGenericContent(MessageKeys.STATUS_FAIL, e.Message);
                 handleOpenFolderAck(session);
 
                 _log.logError("Opening folder: " + tempPath + " failed: " + e.Message);

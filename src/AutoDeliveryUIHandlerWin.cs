@@ -42,8 +42,8 @@ namespace SolnoLio
                 // The ack array holds the result code at [0] and the session at [1]. Only the
                 // session is sent back.
                 FileSelectResult.Result result = (FileSelectResult.Result)(objs[0]);
-                SessionMessage Session = (SessionMessage)(objs[1]);
-                this.sendAckResponse(Session);
+                SessionMessage session = (SessionMessage)(objs[1]);
+                this.sendAckResponse(session);
             }
             catch (Exception e)
             {
@@ -57,12 +57,12 @@ namespace SolnoLio
             {
                 Object[] objs = (Object[])(obj);
                 FileSelectResult result = (FileSelectResult)(objs[0]);
-                SessionMessage Session = (SessionMessage)(objs[1]);
+                SessionMessage session = (SessionMessage)(objs[1]);
                 _log.logDebug("Selecting autodelivery folder result: " + result.dialogResult.ToString());
                 // Permission is worked out for each selection and sent in the response together
                 // with the dialog result.
-                bool hasPermissions = folderResultHasPermissions(Session, result);
-                SessionMessage respMsg = _messageFormatter.formatAutoDeliveryFolderRespMsg(Session, result, hasPermissions);
+                bool hasPermissions = folderResultHasPermissions(session, result);
+                SessionMessage respMsg = _messageFormatter.formatAutoDeliveryFolderRespMsg(session, result, hasPermissions);
                 this.sendResponse(respMsg);
             }
             catch (Exception e)

@@ -18,7 +18,7 @@ namespace SolnoLio
         private EventHandler _updateEvtHandler;
         private EventHandler _debugEvtHandler;
         private EventHandler _clearEvtHandler;
-        private EventHandler _saveEvtHandlder;
+        private EventHandler _saveEvtHandler;
         private EventHandler _viewEvtHandler;
 
         private ToolStripSeparator _adBottomSeparator;
@@ -57,9 +57,9 @@ namespace SolnoLio
             _log = new LogDelegateWindows("ContextMenuController");
         }
 
-        public ContextMenuStrip createAppContextMenu(string versonNum)
+        public ContextMenuStrip createAppContextMenu(string versionNum)
         {
-            _menuStrip.Items.Add("Version " + versonNum.Substring(0, versonNum.Length - 2)).Enabled = false;
+            _menuStrip.Items.Add("Version " + versionNum.Substring(0, versionNum.Length - 2)).Enabled = false;
 
             initCheckForUpdateMenu();
             _menuStrip.Items.Add(new ToolStripSeparator());
@@ -142,8 +142,8 @@ namespace SolnoLio
         public void disableCheckForUpdateMenu()
         {
             var menuEntries = _menuStrip.Items;
-            var key = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
-            var menuItem = menuEntries[key];
+            var index = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
+            var menuItem = menuEntries[index];
 
             menuItem.Enabled = false;
             menuItem.Text = "Checking for update...";
@@ -152,8 +152,8 @@ namespace SolnoLio
         public void enableCheckForUpdateMenu()
         {
             var menuEntries = _menuStrip.Items;
-            var key = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
-            var menuItem = menuEntries[key];
+            var index = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
+            var menuItem = menuEntries[index];
 
             menuItem.Enabled = true;
             menuItem.Text = "Check for update";
@@ -162,8 +162,8 @@ namespace SolnoLio
         public void checkForUpdateTextChange(string text)
         {
             var menuEntries = _menuStrip.Items;
-            var key = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
-            var menuItem = menuEntries[key];
+            var index = menuEntries.IndexOfKey(CHECK_FOR_UPDATE_MENU_KEY);
+            var menuItem = menuEntries[index];
             menuItem.Text = text;
         }
 
@@ -323,9 +323,9 @@ namespace SolnoLio
         private void onClickSaveMenu(object sender, EventArgs evt)
         {
             // Saving also opens the logs view. Neither runs unless both handlers are registered.
-            if (_saveEvtHandlder != null && _viewEvtHandler != null)
+            if (_saveEvtHandler != null && _viewEvtHandler != null)
             {
-                _saveEvtHandlder(sender, evt);
+                _saveEvtHandler(sender, evt);
                 _viewEvtHandler(sender, evt);
             }
         }
@@ -419,12 +419,12 @@ namespace SolnoLio
 
         public void registerSaveEvtHandler(EventHandler handler)
         {
-            _saveEvtHandlder = handler;
+            _saveEvtHandler = handler;
         }
 
         public void deregisterSaveEvtHandler()
         {
-            _saveEvtHandlder = null;
+            _saveEvtHandler = null;
         }
 
         public void registerViewEvtHandler(EventHandler handler)

@@ -42,7 +42,7 @@ namespace SolnoLio
 					Rectangle srcRect = calculateSrcMedallionSize(rawMedallion);
 					Rectangle destRect = new Rectangle(0, 0, srcRect.Width, srcRect.Width);
 
-					this.newMedallion = cropMediallionIcon(rawMedallion, destRect, srcRect);
+					this.newMedallion = cropMedallionIcon(rawMedallion, destRect, srcRect);
 				}
 
 				// Always scales to a square, so a square source is only resized and never cropped.
@@ -76,11 +76,11 @@ namespace SolnoLio
 			return retRect;
 		}
 
-		public Image cropMediallionIcon(Image rawMedallion, Rectangle destRect, Rectangle srcRect)
+		public Image cropMedallionIcon(Image rawMedallion, Rectangle destRect, Rectangle srcRect)
 		{
 			Bitmap newMedallion = new Bitmap(destRect.Width, destRect.Width, System.Drawing.Imaging.PixelFormat.Format64bppArgb);
 			
-			Graphics tempBitmap;
+			Graphics graphics;
 			using (Bitmap firstMedallion = newMedallion)
 			using (Graphics gfx = Graphics.FromImage(firstMedallion))
 			{
@@ -90,10 +90,10 @@ namespace SolnoLio
 				newMedallion = new Bitmap(destRect.Width, destRect.Width, gfx);
 			}
 
-			tempBitmap = Graphics.FromImage(newMedallion);
+			graphics = Graphics.FromImage(newMedallion);
 
-			tempBitmap.DrawImage(rawMedallion, destRect, srcRect, GraphicsUnit.Pixel);
-			tempBitmap.Dispose();
+			graphics.DrawImage(rawMedallion, destRect, srcRect, GraphicsUnit.Pixel);
+			graphics.Dispose();
 
 			return newMedallion;
 		}

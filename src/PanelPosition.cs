@@ -10,7 +10,7 @@ namespace SolnoLio
     /// </summary>
     public class PanelPosition
     {
-        public int width { get; set; }
+        public int taskbarThickness { get; set; }
         public int distFromScreenEdge { get; set; }
         public bool clickIsWithinTaskbar { get; set; }
         public TaskbarLocation loc { get; set; }
@@ -32,7 +32,7 @@ namespace SolnoLio
         public PanelPosition(NotifyIcon notifyIcon)
         {
             clickIsWithinTaskbar = true;
-            width = 0;
+            taskbarThickness = 0;
             distFromScreenEdge = 0;
             loc = TaskbarLocation.Bottom;
             // Bounds are captured once here; getTaskbarLocation refreshes them after resolution or
@@ -55,13 +55,13 @@ namespace SolnoLio
             {
                 case TaskbarLocation.Top:
                 case TaskbarLocation.Bottom:
-                    // "width" is the taskbar thickness: its height for top and bottom, its width
+                    // The taskbar thickness is its height for top and bottom, its width
                     // for left and right.
-                    width = Math.Abs(tbl.Top - tbl.Bottom);
+                    taskbarThickness = Math.Abs(tbl.Top - tbl.Bottom);
                     break;
                 case TaskbarLocation.Left:
                 case TaskbarLocation.Right:
-                    width = Math.Abs(tbl.Left - tbl.Right);
+                    taskbarThickness = Math.Abs(tbl.Left - tbl.Right);
                     break;
             }
 
@@ -77,7 +77,7 @@ namespace SolnoLio
             switch (loc)
             {
                 case TaskbarLocation.Top:
-                    if (cursorPos.Y <= width)
+                    if (cursorPos.Y <= taskbarThickness)
                     {
                         clickIsWithinTaskbar = true;
                         return true;
@@ -105,7 +105,7 @@ namespace SolnoLio
                         return false;
                     }
                 case TaskbarLocation.Left:
-                    if (cursorPos.X <= width)
+                    if (cursorPos.X <= taskbarThickness)
                     {
                         clickIsWithinTaskbar = true;
                         return true;
@@ -244,8 +244,8 @@ namespace SolnoLio
             { 
                 // On the taskbar the gap is its thickness minus 2; off it the gap is the click
                 // distance plus 25.
-                posFromEdge.X = posInTBarSpacing + width;
-                posFromEdge.Y = posInTBarSpacing + width;
+                posFromEdge.X = posInTBarSpacing + taskbarThickness;
+                posFromEdge.Y = posInTBarSpacing + taskbarThickness;
             }
             else
             {

@@ -38,16 +38,15 @@ namespace SolnoLio
 
         public string[] replaceStrArraySlashes(string[] wideStrArray)
         {
-            var backslashStrArray = new List<string>();
+            var forwardSlashStrArray = new List<string>();
 
-            // Despite the list name, this converts backslashes to forward slashes; a null entry
-            // would throw.
+            // Converts backslashes to forward slashes; a null entry would throw.
             foreach (string wideString in wideStrArray)
             {
-                backslashStrArray.Add(backToForwardSlash(wideString));
+                forwardSlashStrArray.Add(backToForwardSlash(wideString));
             }
 
-            return backslashStrArray.ToArray();
+            return forwardSlashStrArray.ToArray();
         }
 
         public virtual string utf16ToUtf8(string utf16String)

@@ -89,7 +89,7 @@ namespace SolnoLio
 			}
 		}
 
-		public virtual void notifyTranferProgressEvt(AppTransferProgressEvent evt)
+		public virtual void notifyTransferProgressEvt(AppTransferProgressEvent evt)
 		{
 			if (TransferProgressEvent != null)
 			{

@@ -144,7 +144,7 @@ namespace SolnoLio
         //**************************************************************************************
         protected void processTransferProgressEvent(AppTransferProgressEvent evt)
         {
-           this.tranEvtFirer.notifyTranferProgressEvt(evt);
+           this.tranEvtFirer.notifyTransferProgressEvt(evt);
         }
         //**************************************************************************************
         protected void processTransferEventEvent(AppTransferEvent evt)
