@@ -105,9 +105,7 @@ namespace SolnoLio
 
         protected override int getTextWidth()
         {
-            int width = base.getTextWidth();
-
-            return width;
+            return base.getTextWidth();
         }
 
         protected override void Dispose(bool disposing)

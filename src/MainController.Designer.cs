@@ -212,19 +212,17 @@ namespace SolnoLio
 
             DialogResult response = showInstallDialog(text, buttons, linkText, linkUrl);
 
-            UserCommandMessage result = request;
-
             if (response == DialogResult.Yes)
             {
-                result.setValue(UserCommandKeys.SHOW_INSTALL_PROMPT_RESULT_KEY, UserCommandKeys.DIALOG_YES_VALUE);
+                request.setValue(UserCommandKeys.SHOW_INSTALL_PROMPT_RESULT_KEY, UserCommandKeys.DIALOG_YES_VALUE);
             }
             else
             {
-                result.setValue(UserCommandKeys.SHOW_INSTALL_PROMPT_RESULT_KEY, UserCommandKeys.DIALOG_CANCEL_VALUE);
+                request.setValue(UserCommandKeys.SHOW_INSTALL_PROMPT_RESULT_KEY, UserCommandKeys.DIALOG_CANCEL_VALUE);
             }
             _trayMenuController.enableCheckForUpdateMenu();
 
-            _allEvtHandlers._notifier.sendResponse(result);
+            _allEvtHandlers._notifier.sendResponse(request);
         }
 
         private void handleDelayUpdateNotifyCmd(UserCommandMessageCS cmd)
@@ -246,7 +244,7 @@ namespace SolnoLio
         {
             UserMessageBox messageBox = new UserMessageBox("The update will be installed when there are no transfers in progress.", new[] { "OK" });
             messageBox.TopMost = true;
-            DialogResult result = messageBox.ShowDialog();
+            messageBox.ShowDialog();
             messageBox.Dispose();
         }
 

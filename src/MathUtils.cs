@@ -8,8 +8,7 @@ namespace SolnoLio
         public static int magnitude(Point p)
         {
             // The result is truncated toward zero, so (1,1) gives 1.
-            int mag = (int)Math.Sqrt(p.X * p.X + p.Y * p.Y);
-            return mag;
+            return (int)Math.Sqrt(p.X * p.X + p.Y * p.Y);
         }
     }
 }

@@ -994,7 +994,7 @@ namespace SolnoLio
             // the native call is destroyed. Icon.FromHandle does not take ownership of it.
             if (!hIcon.Equals(IntPtr.Zero))
             {
-                bool ret = DestroyIcon(hIcon);
+                DestroyIcon(hIcon);
             }
 
             if (oldIconImage != null && oldIconImage != folderIconBox.Image)

@@ -40,8 +40,6 @@ namespace SolnoLio
 
 					if (error == 0)
 					{
-						DirectoryInfo dir = new DirectoryInfo(folderPath);
-
 						// combine the base folder with the rest of the local path
 						int l = System.IO.Path.GetPathRoot(folderPath).Length;
 						// Cuts the root off the full path, leaving the part below the drive, which

@@ -167,8 +167,7 @@ namespace SolnoLio
 		
 		public static OpResult startClient(LogDelegateWindows ldw, ProcessControllerClientCS pr)
 		{
-			OpResult opRes = pr.start();
-			return opRes;
+			return pr.start();
 		}
 
 		public static OpResult stopClient(LogDelegateWindows ldw, ProcessControllerClientCS pr)
@@ -180,7 +179,7 @@ namespace SolnoLio
             pr.removeApiEventHandler();
             pr.releaseMemory();
 
-			OpResult opRes = pr.stop();
+			pr.stop();
 			// Always reports SUCCESS, whatever stop returned.
 			return OpResult.SUCCESS;
 		}

@@ -26,14 +26,12 @@ namespace SolnoLio
 
         public string backToForwardSlash(string path)
         {
-            string forwardSlashPath = path.Replace("\\", "/");
-            return forwardSlashPath;
+            return path.Replace("\\", "/");
         }
 
         public string forwardToBackSlash(string path)
         {
-            string backSlashPath = path.Replace("/", "\\");
-            return backSlashPath;
+            return path.Replace("/", "\\");
         }
 
         public string[] replaceStrArraySlashes(string[] wideStrArray)

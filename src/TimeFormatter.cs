@@ -19,8 +19,6 @@ namespace SolnoLio
             output = string.Empty;
 
             ulong convertTime = time;
-            // mins_in_hour and secs_to_min are both 60, so this is seconds modulo 60.
-            ulong sec = convertTime % mins_in_hour;
             convertTime = convertTime / secs_to_min;
             ulong min = convertTime % mins_in_hour;
             convertTime = convertTime / mins_in_hour;

@@ -231,7 +231,7 @@ namespace SolnoLio
             owner.StartPosition   = FormStartPosition.Manual;
             owner.Size            = new Size(1, 1);
 
-            Control callerOwner = Control.FromHandle(new IntPtr((long)ownerHandle));
+            Control callerOwner = Control.FromHandle(new IntPtr(ownerHandle));
             if (callerOwner != null)
             {
                 owner.Location = callerOwner.Location;
