@@ -539,7 +539,7 @@ namespace SolnoLio
                                         {
                                             // Any direction other than exactly "UPLOAD" is shown
                                             // as downloading.
-                                            string direction = userConfig.transferDirection == "UPLOAD" ? "Uploading files" : "Downloading files";
+                                            string direction = userConfig.transferDirection == UserConfig.UPLOAD ? "Uploading files" : "Downloading files";
                                             // A null icon marks the start of the icon animation in
                                             // changeTrayIconStatus.
                                             changeTrayIconStatus(null, direction);
@@ -584,7 +584,7 @@ namespace SolnoLio
         {
             string hotFolderInvalidMsg;
 
-            if (userConfig.transferDirection == "UPLOAD")
+            if (userConfig.transferDirection == UserConfig.UPLOAD)
             {
                 hotFolderInvalidMsg = "Hot folder is inaccessible.";
             }
@@ -1198,7 +1198,7 @@ namespace SolnoLio
         private Boolean checkPermission()
         {
             Boolean hasPermission;
-            if (userConfig.transferDirection == "UPLOAD")
+            if (userConfig.transferDirection == UserConfig.UPLOAD)
             {
                 hasPermission = PermissionChecker.hasReadPermission(userConfig.hotFolder);
             }
@@ -1215,7 +1215,7 @@ namespace SolnoLio
         private void showPermissionDeny()
         {
 
-            if (userConfig.transferDirection == "UPLOAD")
+            if (userConfig.transferDirection == UserConfig.UPLOAD)
             {
                 MessageBox.Show("Hot folder is inaccessible.", "Bramevo App");
             }
